@@ -367,17 +367,12 @@ namespace SolneVan
                             // it with the capped end time while timeExt keeps running.
                             label1.Text = timeExt;
 
-                            // Number of minute digits to read from timeExt for each period limit.
-                            // It is never less than 2, because timeExt always carries at least two
-                            // minute digits. A limit of 5 gives 2, 45 gives 2, and 120 gives 3.
-                            int firstPeriodInt = numericUpDown14.Value.ToString().Length;
-                            int secondPeriodInt = numericUpDown15.Value.ToString().Length;
-                            int firstExtraTimeInt = numericUpDown17.Value.ToString().Length;
-                            int secondExtraTimeInt = numericUpDown18.Value.ToString().Length;
-                            if (firstPeriodInt == 1) firstPeriodInt = 2;
-                            if (secondPeriodInt == 1) secondPeriodInt = 2;
-                            if (firstExtraTimeInt == 1) firstExtraTimeInt = 2;
-                            if (secondExtraTimeInt == 1) secondExtraTimeInt = 2;
+                            // Number of minute digits to read from timeExt: 2 for "mm:ss" and 3
+                            // for "mmm:ss", so a period still stops once the count passes 99:59.
+                            int firstPeriodInt = timeExt.Length - 3;
+                            int secondPeriodInt = timeExt.Length - 3;
+                            int firstExtraTimeInt = timeExt.Length - 3;
+                            int secondExtraTimeInt = timeExt.Length - 3;
 
                             // The first and second halves are recognised by the period text, which
                             // is exactly "1" or "2" for them. Extra-time periods carry a prefix in

@@ -14,12 +14,17 @@ using System.Security.Cryptography;
 using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
+using SolneVan.AutoVersioning;
 
 namespace SolneVan
 {
     public partial class FormSc3 : Form
     {
         #region Web remote
+
+        HttpListener Listener;
+        static readonly HttpClient remoteClient = new HttpClient();
+        delegate void SetTextCallback(string text);
 
         public static string RandomNo(int length)
         {
@@ -277,6 +282,7 @@ namespace SolneVan
                 {
                     string rst = result.Substring(3, result.Length - 3);
                     label1.Text = rst.Replace("c", ":");
+                    timeExt = label1.Text;
                 }
             }
             else
