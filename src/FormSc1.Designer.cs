@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using static SolneVan.FormSc3;
 
 namespace SolneVan
 {
@@ -82,14 +83,6 @@ namespace SolneVan
             Load += FormSc1_Load;
             timer1.Tick += timer1_Tick;
             btnEndEdit.Click += btnEndEdit_Click;
-        }
-
-        static T Put<T>(T control, Control parent, int x, int y, int width, int height, string text = null) where T : Control
-        {
-            control.SetBounds(x, y, width, height);
-            if (text != null) control.Text = text;
-            parent.Controls.Add(control);
-            return control;
         }
 
         Button Slot(Button button, int x, string text, System.EventHandler click)

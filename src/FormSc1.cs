@@ -32,9 +32,14 @@ namespace SolneVan
         protected override void OnStyleChanged(EventArgs e)
         {
             base.OnStyleChanged(e);
+            FillScreenWhenBorderless(this);
+        }
+
+        internal static void FillScreenWhenBorderless(Form form)
+        {
             // Deferred: the border change itself puts the old size back after this event.
-            if (FormBorderStyle == FormBorderStyle.None && IsHandleCreated)
-                BeginInvoke(new MethodInvoker(() => { if (FormBorderStyle == FormBorderStyle.None) Bounds = Screen.FromControl(this).Bounds; }));
+            if (form.FormBorderStyle == FormBorderStyle.None && form.IsHandleCreated)
+                form.BeginInvoke(new MethodInvoker(() => { if (form.FormBorderStyle == FormBorderStyle.None) form.Bounds = Screen.FromControl(form).Bounds; }));
         }
 
         private void FormSc1_Load(object sender, EventArgs e)

@@ -423,7 +423,8 @@ namespace SolneVan
             linkLabel4.LinkClicked += linkLabel4_LinkClicked;
         }
 
-        static T Put<T>(T control, Control parent, int x, int y, int width, int height, string text = null) where T : Control
+        /// <summary>Places a control in its parent; the display and the separate panel use it too.</summary>
+        internal static T Put<T>(T control, Control parent, int x, int y, int width, int height, string text = null) where T : Control
         {
             control.SetBounds(x, y, width, height);
             if (text != null) control.Text = text;

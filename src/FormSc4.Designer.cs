@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using static SolneVan.FormSc3;
 
 namespace SolneVan
 {
@@ -12,10 +13,6 @@ namespace SolneVan
         private void InitializeComponent()
         {
             SuspendLayout();
-            pnlRegister = Put(new Panel { Dock = DockStyle.Bottom, BackColor = Color.White }, this, 0, 0, 300, 22);
-            Put(new Label { Dock = DockStyle.Fill, ForeColor = Color.Red, TextAlign = ContentAlignment.MiddleCenter }, pnlRegister, 0, 0, 300, 22, "UNREGISTERED VERSION");
-            panel27 = Put(new Panel { Dock = DockStyle.Top, BackColor = Color.SteelBlue }, this, 0, 0, 300, 20);
-            Put(new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter }, panel27, 0, 0, 300, 20, "Separate panel");
             TableLayoutPanel grid = Put(new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = 4 }, this, 0, 0, 300, 240);
             for (int i = 0; i < 3; i++) grid.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.3f));
             foreach (float h in new[] { 30f, 20f, 30f, 20f }) grid.RowStyles.Add(new RowStyle(SizeType.Percent, h));
@@ -29,6 +26,10 @@ namespace SolneVan
             lblClock = Cell(new Label(), grid, 1, 2, "00:00", 20f);
             lblAwayScore = Cell(new Label(), grid, 2, 2, "0", 28f);
             lblClockEx = Cell(new Label { ForeColor = Color.Orange, Visible = false }, grid, 1, 3, "+00:00", 12f);
+            pnlRegister = Put(new Panel { Dock = DockStyle.Bottom, BackColor = Color.White }, this, 0, 0, 300, 22);
+            Put(new Label { Dock = DockStyle.Fill, ForeColor = Color.Red, TextAlign = ContentAlignment.MiddleCenter }, pnlRegister, 0, 0, 300, 22, "UNREGISTERED VERSION");
+            panel27 = Put(new Panel { Dock = DockStyle.Top, BackColor = Color.SteelBlue }, this, 0, 0, 300, 20);
+            Put(new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter }, panel27, 0, 0, 300, 20, "Separate panel");
             Name = "FormSc4";
             Text = "Scoreboard panel";
             BackColor = Color.Black;
@@ -36,15 +37,6 @@ namespace SolneVan
             ClientSize = new Size(300, 300);
             ResumeLayout(false);
             FormClosing += FormSc4_FormClosing;
-        }
-
-        static T Put<T>(T control, Control parent, int x, int y, int width, int height, string text = null) where T : Control
-        {
-            control.SetBounds(x, y, width, height);
-            if (text != null) control.Text = text;
-            parent.Controls.Add(control);
-            control.BringToFront();
-            return control;
         }
 
         static T Cell<T>(T control, TableLayoutPanel grid, int column, int row, string text, float size) where T : Control

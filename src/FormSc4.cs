@@ -15,15 +15,12 @@ namespace SolneVan
         }
 
         /// <summary>
-        /// Full screen is borderless and maximised. A window manager that honours the disabled
-        /// maximise box, or none at all, leaves the maximising undone, so the screen is filled here.
+        /// Full screen, as on the display.
         /// </summary>
         protected override void OnStyleChanged(EventArgs e)
         {
             base.OnStyleChanged(e);
-            // Deferred: the border change itself puts the old size back after this event.
-            if (FormBorderStyle == FormBorderStyle.None && IsHandleCreated)
-                BeginInvoke(new MethodInvoker(() => { if (FormBorderStyle == FormBorderStyle.None) Bounds = Screen.FromControl(this).Bounds; }));
+            FormSc1.FillScreenWhenBorderless(this);
         }
 
         /// <summary>
