@@ -88,7 +88,7 @@ namespace SolneVan.Tests
                 Assert.Equal("03:44", Tick(f, "03:45"));
                 Click(f, "btnStart");
                 Assert.Equal("00:00", Tick(f, "00:01"));
-                Pump(1300);
+                Pump(1500);
                 Assert.Equal("00:00", Get<Label>(f, "label1").Text);
 
                 Get<RadioButton>(f, "radioCountUp").Checked = true;

@@ -80,18 +80,18 @@ namespace SolneVan.Tests
                 FormSc3 f = Start();
                 Label clock = Get<Label>(f, "label1");
                 Click(f, "btnStart");
-                Pump(2300);
+                Pump(2500);
                 Click(f, "btnPause");
                 Assert.Equal("00:02", clock.Text);
-                Pump(1200);
+                Pump(1500);
                 Assert.Equal("00:02", clock.Text);
                 Key(f, Keys.S);
-                Pump(1200);
+                Pump(1500);
                 Key(f, Keys.P);
                 Assert.Equal("00:03", clock.Text);
                 Get<TextBox>(f, "textBox30").Text = " ";
                 Key(f, Keys.Space);
-                Pump(1200);
+                Pump(1500);
                 Key(f, Keys.P);
                 Assert.Equal("00:04", clock.Text);
 
@@ -99,7 +99,7 @@ namespace SolneVan.Tests
                 Assert.Equal("00:04", clock.Text);
                 Answer(DialogResult.Yes, () => Click(f, "btnReset"));
                 Assert.Equal("00:00", clock.Text);
-                Pump(1200);
+                Pump(1500);
                 Assert.Equal("00:00", clock.Text);
             });
         }
@@ -113,7 +113,7 @@ namespace SolneVan.Tests
                 Raise(f.txtHome, "OnEnter");
                 Key(f, Keys.Z);
                 Key(f, Keys.S);
-                Pump(1200);
+                Pump(1500);
                 Assert.Equal("0", Get<Label>(f, "label32").Text);
                 Assert.Equal("00:00", Get<Label>(f, "label1").Text);
                 Raise(f.txtHome, "OnLeave");

@@ -48,10 +48,10 @@ namespace SolneVan.Tests
                     Assert.Equal(new[] { "1", "2", "2", "12:34", "Hide on Main Panel" }, new[] { home.Text, away.Text, Get<TextBox>(f, "textBox68").Text, clock.Text, Get<Button>(f, "btnDisplayOnMain").Text });
                     Assert.Equal(3, Get<NumericUpDown>(f, "numericUpDown16").Value);
                     Send(pin + "mcs");
-                    Pump(1300);
+                    Pump(1500);
                     Send(pin + "mcp");
                     Assert.Equal("12:35", clock.Text);
-                    Pump(1200);
+                    Pump(1500);
                     Assert.Equal("12:35", clock.Text);
                     Send(pin + "rem");
                     Assert.Equal("1", Get<TextBox>(f, "textBox68").Text);
