@@ -79,7 +79,7 @@ namespace SolneVan.Tests
                 Get<RadioButton>(f, "radioCountDown").Checked = true;
                 Assert.Equal("down", SettingsIni().IniReadValue("Count", "count"));
                 Assert.Equal("45:00", Get<Label>(f, "label1").Text);
-                Assert.False(Get<Label>(f, "label76").Visible);
+                Assert.False(Shown(Get<Label>(f, "label76")));
                 Assert.Equal("44:59", Tick(f, "45:00"));
                 Assert.Equal("09:59", Tick(f, "10:00"));
                 Assert.Equal("04:59", Tick(f, "05:00"));
@@ -93,6 +93,7 @@ namespace SolneVan.Tests
 
                 Get<RadioButton>(f, "radioCountUp").Checked = true;
                 Assert.Equal("up", SettingsIni().IniReadValue("Count", "count"));
+                Assert.True(Shown(Get<Label>(f, "label76")));
                 Assert.Equal("00:01", Tick(f, "00:00"));
             });
         }
