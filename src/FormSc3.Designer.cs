@@ -178,16 +178,16 @@ namespace SolneVan
 
             grpShortcuts = Put(new GroupBox(), tabShortcuts, 10, 10, 400, 220);
             lblClockStart = Put(new Label(), grpShortcuts, 10, 28, 150, 20);
-            textBox30 = Put(new TextBox { MaxLength = 1 }, grpShortcuts, 170, 25, 60, 24, "S");
+            textBox30 = Put(new TextBox { MaxLength = 1, CharacterCasing = CharacterCasing.Upper }, grpShortcuts, 170, 25, 60, 24, "S");
             label65 = Put(new Label { Visible = false }, grpShortcuts, 240, 28, 100, 20, "(space)");
             lblClockPause = Put(new Label(), grpShortcuts, 10, 63, 150, 20);
-            textBox31 = Put(new TextBox { MaxLength = 1 }, grpShortcuts, 170, 60, 60, 24, "P");
+            textBox31 = Put(new TextBox { MaxLength = 1, CharacterCasing = CharacterCasing.Upper }, grpShortcuts, 170, 60, 60, 24, "P");
             label66 = Put(new Label { Visible = false }, grpShortcuts, 240, 63, 100, 20, "(space)");
             lblShortcutsHome = Put(new Label(), grpShortcuts, 10, 98, 150, 20);
-            textBox32 = Put(new TextBox { MaxLength = 1 }, grpShortcuts, 170, 95, 60, 24, "Z");
+            textBox32 = Put(new TextBox { MaxLength = 1, CharacterCasing = CharacterCasing.Upper }, grpShortcuts, 170, 95, 60, 24, "Z");
             label67 = Put(new Label { Visible = false }, grpShortcuts, 240, 98, 100, 20, "(space)");
             lblShortcutsAway = Put(new Label(), grpShortcuts, 10, 133, 150, 20);
-            textBox34 = Put(new TextBox { MaxLength = 1 }, grpShortcuts, 170, 130, 60, 24, "X");
+            textBox34 = Put(new TextBox { MaxLength = 1, CharacterCasing = CharacterCasing.Upper }, grpShortcuts, 170, 130, 60, 24, "X");
             label73 = Put(new Label { Visible = false }, grpShortcuts, 240, 133, 100, 20, "(space)");
             btnSaveShortcuts = Put(new Button(), grpShortcuts, 170, 170, 150, 35);
 

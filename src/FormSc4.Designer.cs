@@ -14,7 +14,7 @@ namespace SolneVan
         {
             SuspendLayout();
             TableLayoutPanel grid = Put(new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3, RowCount = 4 }, this, 0, 0, 300, 240);
-            for (int i = 0; i < 3; i++) grid.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33.3f));
+            foreach (float w in new[] { 30f, 40f, 30f }) grid.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, w));
             foreach (float h in new[] { 30f, 20f, 30f, 20f }) grid.RowStyles.Add(new RowStyle(SizeType.Percent, h));
             pictureHome = Cell(new PictureBox { SizeMode = PictureBoxSizeMode.Zoom }, grid, 0, 0, null, 0f);
             lblPeriodLabel = Cell(new Label(), grid, 1, 0, "", 10f);

@@ -254,7 +254,7 @@ namespace SolneVan.Tests
                 start.Text = "Q";
                 Raise(away, "OnLeave");
                 Assert.Equal("S P Z X", string.Join(" ", start.Text, pause.Text, home.Text, away.Text));
-                start.Text = "A";
+                Type(start, 'a');
                 pause.Text = "Z";
                 Raise(pause, "OnLeave");
                 Assert.Equal("A P Z X", string.Join(" ", start.Text, pause.Text, home.Text, away.Text));
@@ -264,6 +264,9 @@ namespace SolneVan.Tests
                 Assert.Equal("space", SettingsIni().IniReadValue("Shortcuts", "home"));
                 Assert.Equal("A", SettingsIni().IniReadValue("Shortcuts", "periodstart"));
                 Assert.Equal("Start (A)", Get<Button>(f, "btnStart").Text);
+                Key(f, Keys.A);
+                Pump(1200);
+                Assert.Equal("00:01", Get<Label>(f, "label1").Text);
                 f.Dispose();
 
                 f = Start(keep: true);

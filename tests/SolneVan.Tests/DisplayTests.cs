@@ -129,6 +129,8 @@ namespace SolneVan.Tests
                 FormSc3 f = Start();
                 Assert.Equal(new[] { "Open the display with the Next button first." }, Answer(DialogResult.OK, () => Click(f, "btnRedesignMainBoard")));
                 FormSc1 display = Open(f);
+                Panel[] movable = Get<Panel[]>(display, "movable");
+                Assert.DoesNotContain(movable, a => movable.Any(b => a != b && a.Bounds.IntersectsWith(b.Bounds)));
                 Click(f, "btnRedesignMainBoard");
                 Assert.True(display.panel23.Visible && display.isEditing);
                 Assert.False(Get<Button>(f, "btnRedesignMainBoard").Enabled);
@@ -137,21 +139,21 @@ namespace SolneVan.Tests
                 Assert.False(display.btnSave2.Visible);
                 Call(move, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Call(move, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 45, 25, 0));
-                Assert.Equal(new Point(60, 110), display.pnlHome.Location);
+                Assert.Equal(new Point(60, 105), display.pnlHome.Location);
                 Click(display.btnEndEdit);
                 Assert.False(move.Visible || display.isEditing);
                 Assert.True(Get<Button>(f, "btnRedesignMainBoard").Enabled);
                 Click(display.btnSave2);
                 Assert.False(display.panel23.Visible);
-                Assert.Equal("60,110", SettingsIni().IniReadValue("Layout2", "pnlHome"));
+                Assert.Equal("60,105", SettingsIni().IniReadValue("Layout2", "pnlHome"));
 
                 Call(move, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 45, 25, 0));
-                Assert.Equal(new Point(60, 110), display.pnlHome.Location);
+                Assert.Equal(new Point(60, 105), display.pnlHome.Location);
                 display.pnlHome.Location = new Point(300, 300);
                 Click(display.btnLoad1);
                 Assert.Equal(new Point(300, 300), display.pnlHome.Location);
                 Click(display.btnLoad2);
-                Assert.Equal(new Point(60, 110), display.pnlHome.Location);
+                Assert.Equal(new Point(60, 105), display.pnlHome.Location);
             });
         }
 

@@ -94,6 +94,13 @@ namespace SolneVan.Tests
             Call(f, "OnKeyUp", new KeyEventArgs(key));
         }
 
+        /// <summary>A character typed into the box over what it holds, as the keyboard sends it.</summary>
+        public static void Type(TextBox box, char c)
+        {
+            box.SelectAll();
+            Call(box, "WndProc", Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero));
+        }
+
         /// <summary>Whether the control shows once the operator opens the tabs it stands on.</summary>
         public static bool Shown(Control c)
         {
