@@ -734,7 +734,8 @@ namespace SolneVan
 
         /// <summary>
         /// Compares the Keys name of the pressed key, such as "H" or "F1", with the stored shortcut
-        /// text. This is skipped while isWritingTitle is set, so typing a title does not score.
+        /// text; the space bar matches a shortcut stored as " ". This is skipped while isWritingTitle
+        /// is set, so typing a title does not score.
         /// </summary>
         private void FormSc3_KeyDown(object sender, KeyEventArgs e)
         {
@@ -742,7 +743,7 @@ namespace SolneVan
             {
                 // Both shortcuts are tested, so if both boxes hold the same key, one press scores
                 // for both teams.
-                if (e.KeyCode.ToString() == textBox32.Text)
+                if (e.KeyCode.ToString() == textBox32.Text || (e.KeyCode == Keys.Space && textBox32.Text == " "))
                 {
                     label32.Text = (Convert.ToInt32(label32.Text) + 1).ToString();
                     try
@@ -752,7 +753,7 @@ namespace SolneVan
                     }
                     catch { }
                 }
-                if (e.KeyCode.ToString() == textBox34.Text)
+                if (e.KeyCode.ToString() == textBox34.Text || (e.KeyCode == Keys.Space && textBox34.Text == " "))
                 {
                     label35.Text = (Convert.ToInt32(label35.Text) + 1).ToString();
                     try

@@ -811,9 +811,11 @@ namespace SolneVan
             bool isElevated = onwindows.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
             if (!isElevated)
             {
-                RunElevated(Application.ExecutablePath);
-                this.Close();
-                Application.Exit();
+                if (RunElevated(Application.ExecutablePath))
+                {
+                    this.Close();
+                    Application.Exit();
+                }
             }
         }
         /// <summary>

@@ -412,7 +412,8 @@ namespace SolneVan
             StringFormat _stringFlags = new StringFormat();
             _stringFlags.Alignment = StringAlignment.Center;
             _stringFlags.LineAlignment = StringAlignment.Center;
-            g.DrawString(_tabPage.Text, _tabFont, _textBrush, _tabBounds, new StringFormat(_stringFlags));
+            g.DrawString(_tabPage.Text, _tabFont, _textBrush, _tabBounds, _stringFlags);
+            _textBrush.Dispose(); _tabFont.Dispose(); _stringFlags.Dispose();
         }
 
         private void StartNewGame()
@@ -661,14 +662,15 @@ namespace SolneVan
                     MessageBox.Show(Properties.Resources.settingsWillBeActive);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
         private void saveFileDialog3_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            System.IO.File.Copy(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal).ToString() + "\\Evvidex Soccer Scoreboard\\settings.ini", saveFileDialog3.FileName + ".ini");
+            System.IO.File.Copy(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal).ToString() + "\\Evvidex Soccer Scoreboard\\settings.ini", saveFileDialog3.FileName + ".ini", true);
         }
 
         private void btnResetToFactory_Click(object sender, EventArgs e)

@@ -211,17 +211,19 @@ namespace SolneVan
 
         void GetContextCallback(IAsyncResult ar)
         {
+            HttpListenerContext context = null;
             try
             {
-                HttpListenerContext context = Listener.EndGetContext(ar);
+                context = Listener.EndGetContext(ar);
                 Listener.BeginGetContext(GetContextCallback, null);
 
                 SetTextWebRemote(context.Request.RawUrl);
 
                 //remote web page 
                 string s = Properties.Resources.remotewithcode;
-                s = s.Replace("leftSideTeam", txtHome.Text);
-                s = s.Replace("rightSideTeam", txtAway.Text);
+                // This runs on a thread-pool thread, so the team names are read on the form's thread.
+                s = s.Replace("leftSideTeam", (string)Invoke(new Func<string>(() => txtHome.Text)));
+                s = s.Replace("rightSideTeam", (string)Invoke(new Func<string>(() => txtAway.Text)));
 
                 byte[] data = Encoding.UTF8.GetBytes(s);
 
@@ -233,7 +235,7 @@ namespace SolneVan
                 response.OutputStream.Write(data, 0, data.Length);
                 response.OutputStream.Close();
             }
-            catch { }
+            catch { if (context != null) context.Response.Abort(); }
         }
         public void SetTextWebRemote(string text)
         {
@@ -351,7 +353,7 @@ namespace SolneVan
             {
                 string result;
                 Random rnd = new Random();
-                result = rnd.Next(0, 9).ToString() + rnd.Next(0, 9).ToString() + rnd.Next(0, 9).ToString() + rnd.Next(0, 9).ToString() + rnd.Next(0, 9).ToString() + rnd.Next(0, 9).ToString() + rnd.Next(0, 9).ToString() + rnd.Next(0, 9).ToString();
+                result = rnd.Next(0, 10).ToString() + rnd.Next(0, 10).ToString() + rnd.Next(0, 10).ToString() + rnd.Next(0, 10).ToString() + rnd.Next(0, 10).ToString() + rnd.Next(0, 10).ToString() + rnd.Next(0, 10).ToString() + rnd.Next(0, 10).ToString();
 
                 textBox1.Text = result;
 

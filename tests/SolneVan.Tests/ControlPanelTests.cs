@@ -272,6 +272,8 @@ namespace SolneVan.Tests
                 f = Start(keep: true);
                 Assert.Equal(" ", Get<TextBox>(f, "textBox32").Text);
                 Assert.True(Shown(Get<Label>(f, "label67")));
+                Key(f, Keys.Space);
+                Assert.Equal("1", Get<Label>(f, "label32").Text);
             });
         }
 
@@ -335,7 +337,7 @@ namespace SolneVan.Tests
             {
                 FormSc3 f = Start();
                 string exported = Path.Combine(Path.GetTempPath(), "solnevan-settings"), other = Path.Combine(Path.GetTempPath(), "solnevan-other.ini");
-                File.Delete(exported + ".ini");
+                File.WriteAllText(exported + ".ini", "");
                 Choose(Get<SaveFileDialog>(f, "saveFileDialog3"), exported, DialogResult.Cancel, () => Click(f, "btnExportSettings"));
                 Assert.Equal("true", new Ini.IniFile(exported + ".ini").IniReadValue("Entrance", "usesettings"));
 
