@@ -196,11 +196,17 @@ namespace SolneVan
             {
             }
             // Colours are stored as ARGB integers, for example -65536 is opaque red (0xFFFF0000).
-            // One try covers both teams, so a bad home value also skips the away colour.
+            // Each team has its own try, so a missing home colour does not skip the away colour.
             try
             {
                 txtHome.BackColor = Color.FromArgb(Convert.ToInt32(iniFile.IniReadValue("Pictures", "Home Color")));
                 panel14.BackColor = Color.FromArgb(Convert.ToInt32(iniFile.IniReadValue("Pictures", "Home Color")));
+            }
+            catch
+            {
+            }
+            try
+            {
                 txtAway.BackColor = Color.FromArgb(Convert.ToInt32(iniFile.IniReadValue("Pictures", "Away Color")));
                 panel15.BackColor = Color.FromArgb(Convert.ToInt32(iniFile.IniReadValue("Pictures", "Away Color")));
             }
@@ -477,10 +483,11 @@ namespace SolneVan
         /// <summary>
         /// level is a three-state switch: 0 means no display window yet, 1 means it is windowed at
         /// 300x300, and 2 means it is full screen. States 1 and 2 need the display form to still be
-        /// open under the name "FormSc1".
+        /// open under the name "FormSc1"; once it is closed, the next press opens a new one.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
+            if (Application.OpenForms["FormSc1"] == null) level = 0;
             if (level == 0)
             {
                 FormSc1 FormSc1_page = new FormSc1();

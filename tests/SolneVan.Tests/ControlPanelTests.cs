@@ -224,20 +224,20 @@ namespace SolneVan.Tests
                 Choose(Get<OpenFileDialog>(f, "openFileDialog1"), green, DialogResult.Cancel, () => Click(f, "btnPictureSelectHome"));
                 Choose(Get<OpenFileDialog>(f, "openFileDialog1"), blue, DialogResult.Cancel, () => Click(f, "btnSelectBackImage"));
                 Get<ColorDialog>(f, "colorDialog1").Color = Color.Red;
-                Answer(DialogResult.Cancel, () => Click(f, "btnColorSelectHome"));
+                Answer(DialogResult.Cancel, () => Click(f, "btnColorSelectAway"));
                 Assert.Equal(green, SettingsIni().IniReadValue("Pictures", "Home"));
-                Assert.Equal(Color.Red.ToArgb().ToString(), SettingsIni().IniReadValue("Pictures", "Home Color"));
+                Assert.Equal(Color.Red.ToArgb().ToString(), SettingsIni().IniReadValue("Pictures", "Away Color"));
                 f.Dispose();
 
                 f = Start(keep: true);
                 Assert.Equal(0x00FF00, Pixel(f.pictureBox14.Image));
                 Assert.Equal(0x00FF00, Pixel(f.pictureBox8.Image));
                 Assert.Equal(0x0000FF, Pixel(f.pictureBox32.Image));
-                Assert.Equal(Color.Red.ToArgb(), f.txtHome.BackColor.ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), f.txtAway.BackColor.ToArgb());
                 Click(f, "btnPictureReset");
                 Assert.Equal(0x1E90FF, Pixel(f.pictureBox14.Image));
                 Assert.Null(f.pictureBox32.Image);
-                Assert.Equal(Color.Yellow, f.txtHome.BackColor);
+                Assert.Equal(Color.Yellow, f.txtAway.BackColor);
                 Assert.Equal("", SettingsIni().IniReadValue("Pictures", "Home"));
                 Assert.Equal("", SettingsIni().IniReadValue("Pictures", "Background"));
             });

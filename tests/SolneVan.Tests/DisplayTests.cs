@@ -59,6 +59,8 @@ namespace SolneVan.Tests
                 Click(f, "btnNext");
                 Assert.True(Small(display));
                 Assert.Equal("Full Screen", Get<Button>(f, "btnNext").Text);
+                display.Close();
+                Assert.True(Small(Open(f)));
             });
         }
 
