@@ -59,7 +59,7 @@ namespace SolneVan
         private void button13_Click_2(object sender, EventArgs e)
         {
 
-            if (btnDisplayOnMain.Text == "Display on Main Panel")
+            if (btnDisplayOnMain.Text == Properties.Resources.btnDisplayOnMain)
             {
                   btnDisplayOnMain.Text = "Hide on Main Panel";
                 try
@@ -75,7 +75,7 @@ namespace SolneVan
             }
             else
             {
-                btnDisplayOnMain.Text = "Display on Main Panel";
+                btnDisplayOnMain.Text = Properties.Resources.btnDisplayOnMain;
                 try
                 {
                     FormSc1 frm1 = (FormSc1)Application.OpenForms["FormSc1"];

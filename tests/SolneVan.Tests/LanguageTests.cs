@@ -24,6 +24,10 @@ namespace SolneVan.Tests
                     f.Dispose();
                     f = Start(keep: true);
                     Assert.Equal(new[] { "Spiel", "Start (S)", "Heim (-1)", "Heim" }, new[] { Get<TabPage>(f, "tabControl").Text, Get<Button>(f, "btnStart").Text, Get<Button>(f, "btnCorrectionHome").Text, f.txtHome.Text });
+                    Click(f, "btnDisplayOnMain");
+                    string shown = Get<Button>(f, "btnDisplayOnMain").Text;
+                    Click(f, "btnDisplayOnMain");
+                    Assert.Equal(new[] { "Hide on Main Panel", "Auf der Anzeige zeigen" }, new[] { shown, Get<Button>(f, "btnDisplayOnMain").Text });
                     f.Dispose();
 
                     foreach (string[] lang in new[] { new[] { "tr", "Başlat (S)" }, new[] { "es", "Iniciar (S)" }, new[] { "it", "Avvia (S)" }, new[] { "pt", "Iniciar (S)" } })
