@@ -1,6 +1,5 @@
 namespace SolneVan
 {
-    using SolneVan.AutoVersioning;
     using Ini;
     using Microsoft.Win32;
     using Multimedia;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
-using Microsoft.Win32;
 using Ini;
 
 namespace SolneVan

@@ -1,10 +1,8 @@
 using System;
 using System.Xml;
 using Ini;
-using System.Timers;
 using System.Drawing;
 using Microsoft.Win32;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Security.Principal;

@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Linq;
-using System.Data;
-using System.Threading;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.IO.Ports;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;

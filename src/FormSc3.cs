@@ -1,5 +1,3 @@
-using Multimedia;
-using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 
