@@ -11,12 +11,12 @@ namespace SolneVan
     /// </summary>
     public partial class FormSc1 : Form
     {
-        public int data = 3;
+        public int fontIndex = 3;
         public bool isEditing;
         Point dragStart;
 
         /// <summary>
-        /// Font families indexed by data. FormSc3 offers 0, 2, 3 and 5.
+        /// Font families indexed by fontIndex. FormSc3 offers 0, 2, 3 and 5.
         /// </summary>
         static readonly string[] fonts = { "Arial", "Tahoma", "Courier New", "Verdana", "Georgia", "Times New Roman" };
 
@@ -56,7 +56,7 @@ namespace SolneVan
             pictureBackground.Image = f3.pictureBox32.Image;
             label4.Text = f3.txtHalfTime.Text;
             panel4.Visible = !f3.radioDisableClock.Checked;
-            data = f3.data;
+            fontIndex = f3.fontIndex;
             fontselect();
             label82.Visible = !f3.registration;
             label83.Visible = !f3.registration;
@@ -64,14 +64,14 @@ namespace SolneVan
         }
 
         /// <summary>
-        /// Gives the title, names, scores, clock and period the font family that data names,
-        /// keeping each one's size.
+        /// Gives the title, names, scores, clock and period the font family that fontIndex
+        /// names, keeping each one's size.
         /// </summary>
         public void fontselect()
         {
             foreach (Label l in new[] { upperhead, label91, label93, label2, label3, label1, label55 })
             {
-                l.Font = new Font(fonts[data], l.Font.Size, l.Font.Style);
+                l.Font = new Font(fonts[fontIndex], l.Font.Size, l.Font.Style);
             }
         }
 

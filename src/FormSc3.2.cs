@@ -312,20 +312,20 @@ namespace SolneVan
             else if (iniFile.IniReadValue("Font", "fonttype").ToString() == "2") radioButton9.Checked = true;
             else if (iniFile.IniReadValue("Font", "fonttype").ToString() == "3") radioButton22.Checked = true;
             else radioButton23.Checked = true;
-            // data is set here rather than left to the CheckedChanged handlers, so it matches the
-            // checked button whatever events fired above. Mapping: 1→5, 2→2, 3→0, default 3.
-            data = 3;
+            // fontIndex is set here rather than left to the CheckedChanged handlers, so it matches
+            // the checked button whatever events fired above. Mapping: 1→5, 2→2, 3→0, default 3.
+            fontIndex = 3;
             if (radioButton8.Checked)
             {
-                data = 5;
+                fontIndex = 5;
             }
             else if (radioButton9.Checked)
             {
-                data = 2;
+                fontIndex = 2;
             }
             else if (radioButton22.Checked)
             {
-                data = 0;
+                fontIndex = 0;
             }
             if (iniFile.IniReadValue("Titles", "HalfTime").ToString() != "") txtHalfTime.Text = iniFile.IniReadValue("Titles", "HalfTime").ToString();
             if (iniFile.IniReadValue("Titles", "ExtraTimeAp").ToString() != "") txtExtraTimeAp.Text = iniFile.IniReadValue("Titles", "ExtraTimeAp").ToString();
@@ -1096,20 +1096,20 @@ namespace SolneVan
         }
 
         /// <summary>
-        /// Writes fonttype "1", the value the load code maps back to radioButton8 and data 5, then
-        /// tells an open display to apply it.
+        /// Writes fonttype "1", the value the load code maps back to radioButton8 and fontIndex 5,
+        /// then tells an open display to apply it.
         /// </summary>
         private void radioButton8_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton8.Checked)
             {
-                data = 5;
+                fontIndex = 5;
                 IniFile iniFile = new IniFile(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString() + "\\Evvidex Soccer Scoreboard\\settings.ini");
                 iniFile.IniWriteValue("Font", "fonttype", "1");
                 try
                 {
                     FormSc1 FormSc1_page = (FormSc1)Application.OpenForms["FormSc1"];
-                    FormSc1_page.data = 5;
+                    FormSc1_page.fontIndex = 5;
                     FormSc1_page.fontselect();
                 }
                 catch { }

@@ -13,7 +13,7 @@ namespace SolneVan
         {
             if (radioButton9.Checked == true)
             {
-                data = 2;
+                fontIndex = 2;
                 
                 // Settings go to settings.ini in a subfolder of the user's Documents folder. Every
                 // settings write in this form uses the same path.
@@ -25,7 +25,7 @@ namespace SolneVan
                     // resulting exception is swallowed, and the font choice has already been saved
                     // to settings above.
                     FormSc1 frm1 = (FormSc1)Application.OpenForms["FormSc1"];
-                    frm1.data = 2;
+                    frm1.fontIndex = 2;
                     frm1.fontselect();
                 }
                 catch { }
@@ -368,10 +368,7 @@ namespace SolneVan
 
                             // Number of minute digits to read from timeExt: 2 for "mm:ss" and 3
                             // for "mmm:ss", so a period still stops once the count passes 99:59.
-                            int firstPeriodInt = timeExt.Length - 3;
-                            int secondPeriodInt = timeExt.Length - 3;
-                            int firstExtraTimeInt = timeExt.Length - 3;
-                            int secondExtraTimeInt = timeExt.Length - 3;
+                            int minuteDigits = timeExt.Length - 3;
 
                             // The first and second halves are recognised by the period text, which
                             // is exactly "1" or "2" for them. Extra-time periods carry a prefix in
@@ -379,7 +376,7 @@ namespace SolneVan
                             if (textBox68.Text == "1")
                             {
                                 // Het eerste deel is aan het aflopen
-                                if (Convert.ToInt32(timeExt.Substring(0, firstPeriodInt)) >= Convert.ToInt32(numericUpDown14.Value.ToString()))
+                                if (Convert.ToInt32(timeExt.Substring(0, minuteDigits)) >= Convert.ToInt32(numericUpDown14.Value.ToString()))
                                 {
                                     // Tijd is maximaal bereikt. Stop het deel op maxtijd
                                     if (numericUpDown14.Value.ToString().Length == 1)
@@ -411,7 +408,7 @@ namespace SolneVan
                             if (textBox68.Text == "2")
                             {
                                 // Het tweede deel is aan het aflopen
-                                if (Convert.ToInt32(timeExt.Substring(0, secondPeriodInt)) >= Convert.ToInt32(numericUpDown15.Value.ToString()))
+                                if (Convert.ToInt32(timeExt.Substring(0, minuteDigits)) >= Convert.ToInt32(numericUpDown15.Value.ToString()))
                                 {
                                     // Tijd is maximaal bereikt. Stop het deel op maxtijd
                                     if (numericUpDown15.Value.ToString().Length == 1)
@@ -441,7 +438,7 @@ namespace SolneVan
                             if (halfTime == 3)
                             {
                                 // Het eerste extratime deel is aan het aflopen
-                                if (Convert.ToInt32(timeExt.Substring(0, firstExtraTimeInt)) >= Convert.ToInt32(numericUpDown17.Value.ToString()))
+                                if (Convert.ToInt32(timeExt.Substring(0, minuteDigits)) >= Convert.ToInt32(numericUpDown17.Value.ToString()))
                                 {
                                     // Tijd is maximaal bereikt. Stop het deel op maxtijd
                                     if (numericUpDown17.Value.ToString().Length == 1)
@@ -467,7 +464,7 @@ namespace SolneVan
                             if (halfTime == 4)
                             {
                                 // Het tweede extratime deel is aan het aflopen
-                                if (Convert.ToInt32(timeExt.Substring(0, secondExtraTimeInt)) >= Convert.ToInt32(numericUpDown18.Value.ToString()))
+                                if (Convert.ToInt32(timeExt.Substring(0, minuteDigits)) >= Convert.ToInt32(numericUpDown18.Value.ToString()))
                                 {
                                     // Tijd is maximaal bereikt. Stop het deel op maxtijd
                                     if (numericUpDown18.Value.ToString().Length == 1)
@@ -630,16 +627,16 @@ namespace SolneVan
             {
                 try
                 {
-                    string s = "";
+                    string strCountDown = "";
                     if(numCountDown.Value.ToString().Length == 1)
                     {
-                        s = "0" + numCountDown.Value.ToString();
+                        strCountDown = "0" + numCountDown.Value.ToString();
                     }
                     else
                     {
-                        s = numCountDown.Value.ToString();
+                        strCountDown = numCountDown.Value.ToString();
                     }
-                    label1.Text = s + ":00";
+                    label1.Text = strCountDown + ":00";
                     timeExt = label1.Text;
                     label76.Visible = false;
                 }
@@ -707,16 +704,16 @@ namespace SolneVan
             {
                 try
                 {
-                    string s = "";
+                    string strCountDown = "";
                     if (numCountDown.Value.ToString().Length == 1)
                     {
-                        s = "0" + numCountDown.Value.ToString();
+                        strCountDown = "0" + numCountDown.Value.ToString();
                     }
                     else
                     {
-                        s = numCountDown.Value.ToString();
+                        strCountDown = numCountDown.Value.ToString();
                     }
-                    label1.Text = s + ":00";
+                    label1.Text = strCountDown + ":00";
                     timeExt = label1.Text;
                     label76.Visible = false;
                 }
@@ -739,8 +736,8 @@ namespace SolneVan
             catch { }
             try
             {
-                FormSc4 frm1 = (FormSc4)Application.OpenForms["FormSc4"];
-                frm1.lblPeriod.Text = textBox68.Text;
+                FormSc4 frm4 = (FormSc4)Application.OpenForms["FormSc4"];
+                frm4.lblPeriod.Text = textBox68.Text;
             }
             catch { }
         }
@@ -806,8 +803,8 @@ namespace SolneVan
         /// </summary>
         private void button74_Click(object sender, EventArgs e)
         {
-            var onwindows = new System.Security.Principal.WindowsPrincipal(System.Security.Principal.WindowsIdentity.GetCurrent());
-            bool isElevated = onwindows.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
+            var principal = new System.Security.Principal.WindowsPrincipal(System.Security.Principal.WindowsIdentity.GetCurrent());
+            bool isElevated = principal.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator);
             if (!isElevated)
             {
                 if (RunElevated(Application.ExecutablePath))
@@ -920,8 +917,8 @@ namespace SolneVan
                 catch { }
                 try
                 {
-                    FormSc4 frm1 = (FormSc4)Application.OpenForms["FormSc4"];
-                    frm1.pictureHome.Image = pictureBox14.Image;
+                    FormSc4 frm4 = (FormSc4)Application.OpenForms["FormSc4"];
+                    frm4.pictureHome.Image = pictureBox14.Image;
                 }
                 catch { }
             }
@@ -938,8 +935,8 @@ namespace SolneVan
                 catch { }
                 try
                 {
-                    FormSc4 frm1 = (FormSc4)Application.OpenForms["FormSc4"];
-                    frm1.pictureAway.Image = pictureBox15.Image;
+                    FormSc4 frm4 = (FormSc4)Application.OpenForms["FormSc4"];
+                    frm4.pictureAway.Image = pictureBox15.Image;
                 }
                 catch { }
             }
@@ -1045,9 +1042,9 @@ namespace SolneVan
             catch { }
             try
             {
-                FormSc4 frm1 = (FormSc4)Application.OpenForms["FormSc4"];
-                frm1.pictureHome.Image = SolneVan.Properties.Resources.iconfinder_footbal_994000;
-                frm1.pictureAway.Image = SolneVan.Properties.Resources.iconfinder_footbal_994000;
+                FormSc4 frm4 = (FormSc4)Application.OpenForms["FormSc4"];
+                frm4.pictureHome.Image = SolneVan.Properties.Resources.iconfinder_footbal_994000;
+                frm4.pictureAway.Image = SolneVan.Properties.Resources.iconfinder_footbal_994000;
             }
             catch { }
 

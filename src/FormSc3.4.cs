@@ -21,27 +21,27 @@ namespace SolneVan
             {
                 try
                 {
-                    string o1;
+                    string minutes;
                     if (numericUpDown5.Value.ToString().Length == 1)
                     {
-                        o1 = "0" + numericUpDown5.Value.ToString();
+                        minutes = "0" + numericUpDown5.Value.ToString();
                     }
                     else
                     {
-                        o1 = numericUpDown5.Value.ToString();
+                        minutes = numericUpDown5.Value.ToString();
                     }
-                    string o2;
+                    string seconds;
                     if (numericUpDown4.Value.ToString().Length == 1)
                     {
-                        o2 = "0" + numericUpDown4.Value.ToString();
+                        seconds = "0" + numericUpDown4.Value.ToString();
                     }
                     else
                     {
-                        o2 = numericUpDown4.Value.ToString();
+                        seconds = numericUpDown4.Value.ToString();
                     }
 
                     
-                    label1.Text = o1 + ":" + o2;
+                    label1.Text = minutes + ":" + seconds;
                     timeExt = label1.Text;
 
                 }
@@ -95,13 +95,13 @@ namespace SolneVan
         {
             if (radioButton22.Checked)
             {
-                data = 0;
+                fontIndex = 0;
                 IniFile settings = new IniFile(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal).ToString() + "\\Evvidex Soccer Scoreboard\\settings.ini");
                 settings.IniWriteValue("Font", "fonttype", "3");
                 try
                 {
                     FormSc1 frm1 = (FormSc1)Application.OpenForms["FormSc1"];
-                    frm1.data = data;
+                    frm1.fontIndex = fontIndex;
                     frm1.fontselect();
                 }
                 catch
@@ -311,13 +311,13 @@ namespace SolneVan
         {
             if (radioButton23.Checked)
             {
-                data = 3;
+                fontIndex = 3;
                 IniFile settings = new IniFile(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal).ToString() + "\\Evvidex Soccer Scoreboard\\settings.ini");
                 settings.IniWriteValue("Font", "fonttype", "4");
                 try
                 {
                     FormSc1 frm1 = (FormSc1)Application.OpenForms["FormSc1"];
-                    frm1.data = data;
+                    frm1.fontIndex = fontIndex;
                     frm1.fontselect();
                 }
                 catch
@@ -432,16 +432,16 @@ namespace SolneVan
             {
                 try
                 {
-                    string o1 = "";
+                    string strCountDown = "";
                     if (numCountDown.Value.ToString().Length == 1)
                     {
-                        o1 = "0" + numCountDown.Value.ToString();
+                        strCountDown = "0" + numCountDown.Value.ToString();
                     }
                     else
                     {
-                        o1 = numCountDown.Value.ToString();
+                        strCountDown = numCountDown.Value.ToString();
                     }
-                    label1.Text = o1 + ":00";
+                    label1.Text = strCountDown + ":00";
                     timeExt = label1.Text;
                     label76.Visible = false;
                 }

@@ -496,16 +496,16 @@ namespace SolneVan
             if (radioCountDown.Checked) ini.IniWriteValue("Count", "count", "down");
             try
             {
-                string x = "";
+                string strCountDown = "";
                 if (numCountDown.Value.ToString().Length == 1)
                 {
-                    x = "0" + numCountDown.Value.ToString();
+                    strCountDown = "0" + numCountDown.Value.ToString();
                 }
                 else
                 {
-                    x = numCountDown.Value.ToString();
+                    strCountDown = numCountDown.Value.ToString();
                 }
-                label1.Text = x + ":00";
+                label1.Text = strCountDown + ":00";
                 timeExt = label1.Text;
                 label76.Visible = false;
             }
@@ -520,16 +520,16 @@ namespace SolneVan
                 ini.IniWriteValue("Count", "countdown", numCountDown.Value.ToString());
                 try
                 {
-                    string x = "";
+                    string strCountDown = "";
                     if (numCountDown.Value.ToString().Length == 1)
                     {
-                        x = "0" + numCountDown.Value.ToString();
+                        strCountDown = "0" + numCountDown.Value.ToString();
                     }
                     else
                     {
-                        x = numCountDown.Value.ToString();
+                        strCountDown = numCountDown.Value.ToString();
                     }
-                    label1.Text = x + ":00";
+                    label1.Text = strCountDown + ":00";
                     timeExt = label1.Text;
                 }
                 catch { }

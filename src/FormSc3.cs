@@ -11,7 +11,7 @@ namespace SolneVan
         /// </summary>
         Multimedia.Timer mmTimer;
         bool period = true;
-        public int data = 3;
+        public int fontIndex = 3;
         byte whichPicture;
         string UpperHead;
         string timeExt = "00:00";

@@ -44,7 +44,7 @@ namespace SolneVan.Tests
                 Assert.Equal("H", Get<TextBox>(f, "textBox32").Text);
                 Assert.Equal("+1  (H)", Get<Button>(f, "button20").Text);
                 Assert.True(Get<RadioButton>(f, "radioButton9").Checked);
-                Assert.Equal(2, f.data);
+                Assert.Equal(2, f.fontIndex);
                 Assert.Equal("HALF", f.txtHalfTime.Text);
             });
         }
