@@ -95,7 +95,7 @@ namespace SolneVan
                     ProcessStartInfo startInfo = new ProcessStartInfo();
                     startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     startInfo.FileName = "cmd.exe";
-                    startInfo.Arguments = "/C netsh http add urlacl http://+:3070/ user=Everyone listen=yes";
+                    startInfo.Arguments = "/C netsh http add urlacl " + Prefix + " user=Everyone listen=yes";
                     process.StartInfo = startInfo;
                     process.Start();
                     Process process2 = new Process();
